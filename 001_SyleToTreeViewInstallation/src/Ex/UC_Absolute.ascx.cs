@@ -1,0 +1,63 @@
+namespace SyleTo.TreeView.Installation.Ex {
+	using System;
+	using System.Web;
+	using System.Web.UI.WebControls;
+	using System.Web.UI.HtmlControls;
+	using SyleTo.TreeView.Installation;
+	using SyleTo.WebControls;
+	
+	public class UC_Absolute : System.Web.UI.UserControl
+	{
+		private string _ApplicationPath="";
+		private string _PrintVersionLinkParameter="";
+		protected System.Web.UI.WebControls.PlaceHolder PH_Print_Version_Link;
+		protected JalriRo tv1;
+		public PlaceHolder PH_ExampleCodes;
+
+		public string ApplicationPath {
+			get {return _ApplicationPath;}
+			set {_ApplicationPath=value;}
+		}
+		public string PrintVersionLinkParameter {
+			get {return _PrintVersionLinkParameter;}
+			set {_PrintVersionLinkParameter=value;}
+		}
+
+		private void Page_Load(object sender, System.EventArgs e) {
+
+			try{
+				if(Main.ApplicationPath==""){Main.Init();}
+				ApplicationPath=Main.ApplicationPath;
+
+				if(this.PrintVersionLinkParameter!=""){
+					Installation.Common.UC_PrintVersionLink PL;
+					PL=(Installation.Common.UC_PrintVersionLink)this.LoadControl(this.ApplicationPath+"/Common/UC_PrintVersionLink.ascx");
+					PL.ID="PL";
+					PL.PrintVersionLinkParameter=Server.UrlEncode(this.ApplicationPath+"/"+this.PrintVersionLinkParameter);
+					this.PH_Print_Version_Link.Controls.Add(PL);
+				}
+
+				tv1.StructureFileURL=ApplicationPath+"/Structures/Ex_Outlook.xml";
+				tv1.SkinFolderURL=ApplicationPath+"/Skins/Absolute/";
+
+
+				Installation.Common.UC_CodeSamples EC;
+				EC=(Installation.Common.UC_CodeSamples)this.LoadControl(this.ApplicationPath+"/Common/UC_CodeSamples.ascx");
+				EC.ID="EC";
+
+				EC.StructureFileURL=tv1.StructureFileURL;
+				EC.CSSFileURL=tv1.SkinFolderURL+"/CSSStyle.CSS";
+				EC.ImagesFolderURL=tv1.SkinFolderURL;
+				EC.CodesFileName="Absolute";
+				this.PH_ExampleCodes.Controls.Add(EC);
+
+			}catch{}
+		}
+		
+		#region Web Form Designer generated code
+		override protected void OnInit(EventArgs e){InitializeComponent();base.OnInit(e);}		
+		
+		private void InitializeComponent(){this.Load += new System.EventHandler(this.Page_Load);}
+		#endregion
+	}
+}

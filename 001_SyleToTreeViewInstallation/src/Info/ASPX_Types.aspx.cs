@@ -1,0 +1,63 @@
+/*
+ * Builds the page at load by nesting the section control at UC_PATH inside the shared UC_Main
+ * layout and adding the layout to PH_Main. Both controls are loaded from paths that start with
+ * Main.ApplicationPath, and the section is given UC_PATH for its print link.
+ */
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+
+using SyleTo.TreeView.Installation;
+using SyleTo.TreeView.Installation.Common;
+
+namespace SyleTo.TreeView.Installation.Info
+{
+	public class ASPX_Types : System.Web.UI.Page
+	{
+		protected System.Web.UI.WebControls.PlaceHolder PH_Main;
+		private string UC_PATH = "Info/UC_Types.ascx";
+
+		void Page_Load(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if (Main.ApplicationPath == "") { Main.Init(); }
+
+				UC_Main m = (UC_Main)(this.LoadControl(Main.ApplicationPath + "/Common/UC_Main.ascx"));
+				m.ID = "m";
+
+				Control UC = (Control)(this.LoadControl(Main.ApplicationPath + "/" + UC_PATH));
+				UC.ID = "UC";
+
+				m.Refl_SetProperty(UC, "PrintVersionLinkParameter", UC_PATH);
+				(m.PH_MainData).Controls.Add(UC);
+				// The layout is added last, so an exception anywhere above leaves PH_Main empty,
+				// and the empty catch then ends the load without an error.
+				PH_Main.Controls.Add(m);
+			}
+			catch { }
+		}
+
+		#region Web Form Designer generated code
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+	}
+}
