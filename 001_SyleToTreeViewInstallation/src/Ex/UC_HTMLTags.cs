@@ -17,8 +17,8 @@ namespace SyleTo.TreeView.Installation.Ex {
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			try{
-				if (Installation.Common.Main.ApplicationPath==""){Installation.Common.Main.Init();}
-				ApplicationPath=Installation.Common.Main.ApplicationPath;
+				if (Installation.Main.ApplicationPath==""){Installation.Main.Init();}
+				ApplicationPath=Installation.Main.ApplicationPath;
 				if (PrintVersionLinkParameter!=""){
 					Installation.Common.UC_PrintVersionLink ucprint=(Installation.Common.UC_PrintVersionLink)this.LoadControl(ApplicationPath+"/Common/UC_PrintVersionLink.ascx");
 					ucprint.ID="PL";

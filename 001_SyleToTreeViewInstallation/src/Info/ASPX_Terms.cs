@@ -9,10 +9,10 @@ namespace SyleTo.TreeView.Installation.Info {
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			try{
-				if (Installation.Common.Main.ApplicationPath==""){Installation.Common.Main.Init();}
-				Installation.Common.UC_Main m=(Installation.Common.UC_Main)this.LoadControl(Installation.Common.Main.ApplicationPath+"/Common/UC_Main.ascx");
+				if (Installation.Main.ApplicationPath==""){Installation.Main.Init();}
+				Installation.Common.UC_Main m=(Installation.Common.UC_Main)this.LoadControl(Installation.Main.ApplicationPath+"/Common/UC_Main.ascx");
 				m.ID="m";
-				System.Web.UI.Control c=this.LoadControl(Installation.Common.Main.ApplicationPath+"/"+UC_PATH);
+				System.Web.UI.Control c=this.LoadControl(Installation.Main.ApplicationPath+"/"+UC_PATH);
 				c.ID="UC";
 				m.Refl_SetProperty(c,"PrintVersionLinkParameter",UC_PATH);
 				m.PH_MainData.Controls.Add(c);

@@ -13,15 +13,15 @@ namespace SyleTo.TreeView.Installation.Info {
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			try{
-				if (Installation.Common.Main.ApplicationPath==""){Installation.Common.Main.Init();}
-				ApplicationPath=Installation.Common.Main.ApplicationPath;
+				if (Installation.Main.ApplicationPath==""){Installation.Main.Init();}
+				ApplicationPath=Installation.Main.ApplicationPath;
 				if (PrintVersionLinkParameter!=""){
 					Installation.Common.UC_PrintVersionLink ucprint=(Installation.Common.UC_PrintVersionLink)this.LoadControl(ApplicationPath+"/Common/UC_PrintVersionLink.ascx");
 					ucprint.ID="PL";
 					ucprint.PrintVersionLinkParameter=Server.UrlEncode(ApplicationPath+"/"+PrintVersionLinkParameter);
 					PH_Print_Version_Link.Controls.Add(ucprint);
 				}
-				if (Installation.Common.Main.IsProductionServer){
+				if (Installation.Main.IsProductionServer){
 					Installation.Common.UC_AdSense uc=(Installation.Common.UC_AdSense)this.LoadControl(ApplicationPath+"/Common/UC_AdSense.ascx");
 					uc.ID="AS";
 					PH_AdSense.Controls.Add(uc);

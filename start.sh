@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Builds if needed and serves the site on 127.0.0.1: nginx at PORT (first argument, or $PORT, or 8080)
+# in front of fastcgi-mono-server4 at PORT+1. Extra applications: APPS="/vpath:/dir,...". Ctrl-C stops both.
+set -e
+cd "$(dirname "$0")"
+PORT=${1:-${PORT:-8080}}
+FCGI=$((PORT + 1))
+SITE=$PWD/001_SyleToTreeViewInstallation/src
+[ -f "$SITE/bin/SyleTo.TreeView.Installation.dll" ] || dotnet build 001_SyleToTreeViewInstallation/SyleTo.TreeView.Installation.csproj -nologo -v q
+RUN=$(mktemp -d)
+sed -e "s#__RUN__#$RUN#g" -e "s#__PORT__#$PORT#g" -e "s#__FCGI__#$FCGI#g" -e "s#__ROOT__#$SITE#g" \
+	001_SyleToTreeViewInstallation/nginx.conf > "$RUN/nginx.conf"
+MONO_IOMAP=all fastcgi-mono-server4 "/applications=/:$SITE${APPS:+,$APPS}" "/socket=tcp:127.0.0.1:$FCGI" > "$RUN/mono.log" 2>&1 &
+MONO_PID=$!
+nginx -c "$RUN/nginx.conf" &
+NGINX_PID=$!
+trap 'kill $NGINX_PID $MONO_PID 2>/dev/null; wait; rm -rf "$RUN"' EXIT INT TERM
+echo "SyleTo TreeView site: http://127.0.0.1:$PORT/Default.aspx"
+wait
