@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 TEST_PORT=${TEST_PORT:-8090}
 export SITE_URL=http://127.0.0.1:$TEST_PORT
 dotnet build tests/SyleTo.Tests/SyleTo.Tests.csproj -nologo -v q || exit 1
-APPS="/testpages:$PWD/tests/pages" setsid ./start.sh "$TEST_PORT" > /tmp/syleto-site.log 2>&1 &
+APPS="/testpages:$PWD/tests/pages" setsid ./start.sh "$TEST_PORT" > /tmp/syleto-site-$TEST_PORT.log 2>&1 &
 SITE_PID=$!
 trap 'kill -- -$SITE_PID 2>/dev/null; wait $SITE_PID 2>/dev/null' EXIT
 for i in $(seq 1 60); do
