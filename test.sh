@@ -15,7 +15,7 @@ for i in $(seq 1 60); do
 done
 rc=0
 NUGET=$(dotnet nuget locals global-packages -l | sed "s/^global-packages: //")
-mono "$NUGET"xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+mono "${NUGET}xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
 	tests/SyleTo.Tests/bin/Debug/net48/SyleTo.Tests.dll -noshadow || rc=1
 if ls tests/browser/*.test.js > /dev/null 2>&1; then
 	node --test --test-concurrency=1 tests/browser/ || rc=1
