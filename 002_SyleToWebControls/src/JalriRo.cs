@@ -1391,7 +1391,7 @@ namespace SyleTo.WebControls
 
 
 
-				FC.Append("this." + TreeViewIDCRC + "sfu='" + SkinFolderURL + "';\r\n");
+				FC.Append("this." + TreeViewIDCRC + "sfu='" + SkinFolderURL.Replace("~", _ApplicationPath) + "';\r\n");
 
 				if(IconsOpen.Count > 0)
 				{

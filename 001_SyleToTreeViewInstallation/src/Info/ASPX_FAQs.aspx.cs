@@ -10,7 +10,7 @@ namespace SyleTo.TreeView.Installation.Info
 	public class ASPX_FAQs : System.Web.UI.Page
 	{
 		protected System.Web.UI.WebControls.PlaceHolder PH_Main;
-		string UC_PATH="Support/UC_FAQs.ascx";
+		string UC_PATH="Info/UC_FAQs.ascx";
 		
 		private void Page_Load(object sender, System.EventArgs e) {
 			try{

@@ -34,7 +34,7 @@ namespace SyleTo.TreeView.Installation.Ref
 			catch{}
 		}
 
-		string UC_PATH = "Ex/UC_Applications.ascx";
+		string UC_PATH = "Ref/UC_Applications.ascx";
 
 		#region Web Form 디자이너에서 생성한 코드
 		override protected void OnInit(EventArgs e)

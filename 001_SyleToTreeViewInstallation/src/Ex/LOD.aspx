@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="SyleTo.TreeView.Installation.Ex.ASPX_LOD" %>
+<!DOCTYPE html>
+<html>
+<head><title>SyleTo TreeView - Example: Load on demand</title></head>
+<body>
+<form id="Form1" method="post" runat="server">
+<asp:PlaceHolder id="PH_Main" runat="server" />
+</form>
+</body>
+</html>

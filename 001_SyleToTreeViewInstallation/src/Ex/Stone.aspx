@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="SyleTo.TreeView.Installation.Ex.ASPX_Stone" %>
+<!DOCTYPE html>
+<html>
+<head><title>SyleTo TreeView - Example: Stone skin</title></head>
+<body>
+<form id="Form1" method="post" runat="server">
+<asp:PlaceHolder id="PH_Main" runat="server" />
+</form>
+</body>
+</html>

@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="SyleTo.TreeView.Installation.Info.ASPX_Terms" %>
+<!DOCTYPE html>
+<html>
+<head><title>SyleTo TreeView - Terms</title></head>
+<body>
+<form id="Form1" method="post" runat="server">
+<asp:PlaceHolder id="PH_Main" runat="server" />
+</form>
+</body>
+</html>
