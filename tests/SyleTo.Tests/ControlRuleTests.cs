@@ -59,7 +59,7 @@ namespace SyleTo.Tests
 		public void IsFreeLicenceWithTheFreeKey()
 		{
 			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-			string licence = dir + @"\TreeView_Lic.xml";	// the path CharEncoder reads
+			string licence = Path.Combine(dir, "TreeView_Lic.xml");
 			Directory.CreateDirectory(dir);
 			File.WriteAllText(licence, "<license key=\"XXXXX-XXXXX-XXXXX-XXXXX-XXXXX\"/>");
 			try { Assert.Equal(6, TrialStatus(dir)); }

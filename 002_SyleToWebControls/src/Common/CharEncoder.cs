@@ -129,7 +129,7 @@ namespace SyleTo.WebControls.Common {
         private string GetDecodingString() {
             string Code = "";
             XmlDocument doc = new XmlDocument();
-            string Path = ResourceFileDir + @"\" + ResourceFileName;
+            string Path = System.IO.Path.Combine(ResourceFileDir, ResourceFileName);
             if (ResourceFileName == "") {
                 return ("");
             }
