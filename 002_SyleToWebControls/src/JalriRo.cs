@@ -644,6 +644,7 @@ namespace SyleTo.WebControls
 
 				this.Page.RegisterClientScriptBlock("ScToChFrmTv", startscript);
 	        }
+	        base.OnInit(e);
 	    }
 
 		#endregion
@@ -785,8 +786,8 @@ namespace SyleTo.WebControls
 			Patt = @"&";
 			ssa = Regex.Replace(ssa, Patt, "&amp;");
 
-			Patt = @"&amp;amp;";
-			ssa = Regex.Replace(ssa, Patt, "&amp;");
+			Patt = @"&amp;(amp|lt|gt|quot|apos|#[0-9]+|#x[0-9a-fA-F]+);";
+			ssa = Regex.Replace(ssa, Patt, "&$1;");
 
 			lnae = ssa;
 		} 
@@ -1255,7 +1256,7 @@ namespace SyleTo.WebControls
 				ghf = CheckReqTO(bsifg);
 				StreamReader sr = new StreamReader(ghf);
 				hfgh = sr.ReadToEnd();
-				
+				sr.Close();
 				return hfgh;
 			}
 
@@ -1286,7 +1287,7 @@ namespace SyleTo.WebControls
 				{
 					System.Net.HttpWebRequest ff = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(vbag);
 					ff.Timeout = URLOperationsTimeout;
-					ff.GetResponse();
+					ff.GetResponse().Close();
 					return true;
 				}
 				catch
@@ -1679,6 +1680,11 @@ namespace SyleTo.WebControls
 				OpenCloseImgWidth = 18;
 				OpenCloseImgHeight = 18;
 			}
+			finally
+			{
+				if(Open != null) Open.Dispose();
+				if(ffg != null) ffg.Close();
+			}
 		}
 
 		private void InitNumofCm()
@@ -1712,6 +1718,11 @@ namespace SyleTo.WebControls
 			{
 				LineImgWidth = 18;
 				LineImgHeight = 18;
+			}
+			finally
+			{
+				if(Open != null) Open.Dispose();
+				if(ffg != null) ffg.Close();
 			}
 		}
 

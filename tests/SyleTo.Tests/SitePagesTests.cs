@@ -43,6 +43,10 @@ namespace SyleTo.Tests
 			html = Site.Get("/Print.aspx?UC=%2fInfo%2fUC_None.ascx");
 			Assert.Contains("Data not found!", html);
 			Assert.DoesNotContain("<h2>", html);
+
+			html = Site.Get("/Print.aspx?UC=%2fCommon%2fUC_PrintVersionLink.ascx");
+			Assert.Contains("Data not found!", html);
+			Assert.DoesNotContain(">Print version</a>", html);
 		}
 
 		[Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Web;
+using System.Text.RegularExpressions;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 namespace SyleTo.TreeView.Installation.Common {
@@ -26,6 +27,8 @@ namespace SyleTo.TreeView.Installation.Common {
 				if (UC!=null){
 					UCName=UC.ToString();
 					if (UCName!=""){
+						// Only a section (ApplicationPath/Info, Ref or Ex/UC_*.ascx) is loaded for printing.
+						if (!Regex.IsMatch(UCName,"^"+Regex.Escape(ApplicationPath)+"/(Info|Ref|Ex)/UC_\\w+\\.ascx$")){throw new HttpException(404,"Data not found");}
 						System.Web.UI.Control C=this.LoadControl(UCName);
 						ph_UC_ForPrinting.Controls.Add(C);
 					}

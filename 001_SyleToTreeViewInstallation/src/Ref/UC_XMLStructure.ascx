@@ -14,6 +14,6 @@
 	<li><code>opened="true"</code> opens the item and <code>selected="true"</code> selects it when the tree is first shown.</li>
 	<li><code>icon</code> and <code>iconOpen</code> name image files in the skin folder; <code>iconOpen</code> is shown while the item is open. <code>iconWidth</code> and <code>iconHeight</code> give their size.</li>
 </ul>
-<p>The control turns every <code>&amp;</code> of a structure file into <code>&amp;amp;</code>, so write no entities in the file.</p>
+<p>The control turns each bare <code>&amp;</code> of a structure file into <code>&amp;amp;</code>; XML's own entities (<code>&amp;amp;</code>, <code>&amp;lt;</code>, <code>&amp;gt;</code>, <code>&amp;quot;</code>, <code>&amp;apos;</code>) and character references stay as written.</p>
 <asp:PlaceHolder id="PH_Print_Version_Link" runat="server" />
 <asp:PlaceHolder id="PH_AdSense" runat="server" />

@@ -61,6 +61,9 @@ namespace SyleTo.WebControls.Common {
         }
         public void Remove(string MessageCode, string MessageParameter){
             if (MessageCode == "") return;
+            if (MessageParameter == "") {
+                    MessageParameter = "\"\"";
+            }
             string Message;
             Message = GetAndFormatMessage(MessageCode, MessageParameter);
             if (myMessagesCollection.Contains(Message)) {

@@ -56,9 +56,12 @@ namespace SyleTo.WebControls.Common {
                 return (null);
             }
             try {
-                Stream stream = myAssembly.GetManifestResourceStream(ResourcePath + _ResourceName);
-                img = Image.FromStream(stream);
-                stream.Close();
+                // The image reads its stream for as long as it lives: it gets a copy in memory.
+                MemoryStream memory = new MemoryStream();
+                using (Stream stream = myAssembly.GetManifestResourceStream(ResourcePath + _ResourceName)) {
+                    stream.CopyTo(memory);
+                }
+                img = Image.FromStream(memory);
             }catch{
                 img = ReadFromImgFile(ResourceFolder + _ResourceName);
             }
@@ -102,9 +105,11 @@ namespace SyleTo.WebControls.Common {
         private System.Drawing.Image ReadFromImgFile(string FileWithPath) {
             System.Drawing.Image Img = null;
             try {
-                FileStream fileStream = new FileStream(FileWithPath, FileMode.Open, FileAccess.Read );
-                Img = Image.FromStream(fileStream);
-                fileStream.Close();
+                MemoryStream memory = new MemoryStream();
+                using (FileStream fileStream = new FileStream(FileWithPath, FileMode.Open, FileAccess.Read )) {
+                    fileStream.CopyTo(memory);
+                }
+                Img = Image.FromStream(memory);
             }catch{}
             return (Img);
         }

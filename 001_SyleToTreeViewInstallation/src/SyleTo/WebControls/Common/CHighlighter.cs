@@ -18,7 +18,7 @@ namespace SyleTo.WebControls.Common
 			vb = 4
 		}
 
-		static string ClassName = "";
+		[ThreadStatic] static string ClassName = "";
 
 		public static string Highlight(string Source, HighlightFormatValues Format)
 		{
