@@ -29,9 +29,8 @@ namespace SyleTo.WebControls.Common
 				return(_DefaultNamespace);
 			}
 			set{
-				string l = value;
-				if(l.Length == 0 )return;
-				_DefaultNamespace = l;
+				if(value.Length == 0 )return;
+				_DefaultNamespace = value;
 			}
 		}
 		public string Lang
@@ -41,9 +40,8 @@ namespace SyleTo.WebControls.Common
 			}
 			set{
 				try{
-					string l = value;
-					if(l.Length != 1)return;
-					_Lang = l;
+					if(value.Length != 1)return;
+					_Lang = value;
 				}catch{}
 			}
 		}

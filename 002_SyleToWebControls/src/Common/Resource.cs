@@ -17,9 +17,8 @@ namespace SyleTo.WebControls.Common {
                 return (_DefaultNamespace);
             }
             set {
-                string l = value;
-                if (l.Length == 0) return;
-                _DefaultNamespace = l;
+                if (value.Length == 0) return;
+                _DefaultNamespace = value;
             }
         }
         public string ResourceName {
@@ -27,9 +26,7 @@ namespace SyleTo.WebControls.Common {
                 return (_ResourceName);
             }
             set {
-                string l = value;
-                l = l.Trim();
-                _ResourceName = l;
+                _ResourceName = value.Trim();
                 _ResourceFolder = GetResourceFolder() + @"\";
                 _ResourcePath = _ResourceFolder.Replace(@"\", ".");
                 _ResourceFolder = ApplPath() + @"\" + _ResourceFolder;
