@@ -28,7 +28,7 @@ namespace SyleTo.TreeView.Installation.Ex
 				UC_Main m = (UC_Main)(this.LoadControl(Main.ApplicationPath + "/Common/UC_Main.ascx"));
 				m.ID = "m";
 
-				Control UC = (Control)(this.LoadControl(Main.ApplicationPath + "/" + UC_PATH));
+				Control UC = this.LoadControl(Main.ApplicationPath + "/" + UC_PATH);
 				UC.ID = "UC";
 
 				m.Refl_SetProperty(UC, "PrintVersionLinkParameter", UC_PATH);

@@ -30,7 +30,7 @@ namespace SyleTo.TreeView.Installation.Ex
 
 
 
-                Control UC =(Control)LoadControl(Main.ApplicationPath +"/"+ UC_PATH);
+                Control UC =LoadControl(Main.ApplicationPath +"/"+ UC_PATH);
                 UC.ID = "UC";
 
                 UCM.Refl_SetProperty(UC, "PrintVersionLinkParameter", UC_PATH);

@@ -30,7 +30,7 @@ namespace SyleTo.TreeView.Installation.Ref
 				// every request.
 				m.ID = "m";
 
-				Control UC = (Control)(this.LoadControl(Main.ApplicationPath + "/" + UC_PATH));
+				Control UC = this.LoadControl(Main.ApplicationPath + "/" + UC_PATH);
 				UC.ID = "UC";
 
 				// This has to come before the layout is added to PH_Main, where the section's Load
