@@ -7,8 +7,8 @@ set -e
 cd "$(dirname "$0")"
 PORT=${1:-${PORT:-8080}}
 FCGI=$((PORT + 1))
-SITE=$PWD/001_SyleToTreeViewInstallation/src
-[ -f "$SITE/bin/SyleTo.TreeView.Installation.dll" ] || dotnet build 001_SyleToTreeViewInstallation/SyleTo.TreeView.Installation.csproj -nologo -v q
+SITE=$PWD/SyleTo.TreeView.Installation/src
+[ -f "$SITE/bin/SyleTo.TreeView.Installation.dll" ] || dotnet build SyleTo.TreeView.Installation/SyleTo.TreeView.Installation.csproj -nologo -v q
 RUN=$(mktemp -d)
 ROOT=$SITE
 APP=
@@ -22,7 +22,7 @@ if [ "${2:-}" = --production ]; then
 	ln -s "$SITE" "$ROOT/TreeView"
 fi
 sed -e "s#__RUN__#$RUN#g" -e "s#__PORT__#$PORT#g" -e "s#__FCGI__#$FCGI#g" -e "s#__ROOT__#$ROOT#g" \
-	001_SyleToTreeViewInstallation/nginx.conf > "$RUN/nginx.conf"
+	SyleTo.TreeView.Installation/nginx.conf > "$RUN/nginx.conf"
 # Run from /: the code finds bin from its assembly's CodeBase less "file:/", a path relative to /.
 (cd / && MONO_IOMAP=all exec fastcgi-mono-server4 "/applications=/:$ROOT${APPS:+,$APPS}" "/socket=tcp:127.0.0.1:$FCGI") > "$RUN/mono.log" 2>&1 &
 MONO_PID=$!
